@@ -1,0 +1,9 @@
+/*
+ * One collected lead, an item of AppSession.Results.
+ */
+namespace Obsalin
+{
+    public class Lead
+    {
+    }
+}
